@@ -647,6 +647,72 @@ namespace torneTec.PythonIDE.Automation
 
         PI_FOLD_TYPE_COMMENT = 4
     }
+
+    // The type library that declares the six interfaces below is not at hand, so each has a GUID of
+    // its own and no members: nothing in this library calls any of them. Their GUIDs and members
+    // must be replaced by the type library's before a client calls through them. Until then the
+    // vtable of IPiEditorProperties also lacks the slots of its base, IPiTextEditProperties.
+
+    /// <summary>
+    /// The selection returned by IPiEditorControl.Selection, Select, Find, FindNext, FindPrevious and
+    /// SelectAll.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.GuidAttribute("7135C793-DF52-4F7B-82F9-785138DA7AC4")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    public interface IPiSelection
+    {
+    }
+
+    /// <summary>
+    /// The zoom settings, reached through IPiEditorControl.Zoom.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.GuidAttribute("7DC0C8E5-5835-4B0C-9C6B-79F2A525EBC9")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    public interface IPiZoom
+    {
+    }
+
+    /// <summary>
+    /// The base interface of IPiEditorProperties.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.GuidAttribute("B9F51004-9101-4288-9AA6-C5F7515039EC")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    public interface IPiTextEditProperties
+    {
+    }
+
+    /// <summary>
+    /// The token styles, reached through IPiEditorProperties.TokenStyles.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.GuidAttribute("557F50FE-5658-4A71-A8F8-C31987F7E4A9")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    public interface IPiTokenStyles
+    {
+    }
+
+    /// <summary>
+    /// The right edge settings, reached through IPiEditorProperties.RightEdge.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.GuidAttribute("33F7AAA1-2E8F-4692-B0E0-35BFDB125999")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    public interface IPiRightEdge
+    {
+    }
+
+    /// <summary>
+    /// The line wrapping settings, reached through IPiEditorProperties.LineWrapping.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.GuidAttribute("B961E974-2B6C-413D-8412-3FBC05BD2982")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    public interface IPiLineWrapping
+    {
+    }
 }
 
 #pragma warning restore CS1591

@@ -39,7 +39,7 @@ namespace torneTec.PythonIDE.Automation
     /// contract.
     /// </summary>
     [Guid("C28DF8AF-F788-4A1B-AD8C-7DC33E1A9BDF")]
-    public enum EndOfLineMode
+    public enum InterpreterEndOfLineMode
     {
         EndOfLineMode_CarriageReturn_LineFeed,
         EndOfLineMode_CarriageReturn,
@@ -68,7 +68,7 @@ namespace torneTec.PythonIDE.Automation
     /// the numbers.
     /// </summary>
     [Guid("2D304ACD-EC1B-4277-A5BF-07966AA72A3A")]
-    public enum FoldingType
+    public enum InterpreterFoldingType
     {
         FoldingType_AboveIfExpanded,
         FoldingType_AboveIfNotExpanded,
@@ -287,6 +287,44 @@ namespace torneTec.PythonIDE.Automation
     {
         [DispId(1)]
         void ScriptImporting([In, MarshalAs(UnmanagedType.BStr)] string path);
+    }
+
+    /// <summary>
+    /// The outgoing interface that the interpreter calls on every advised sink, one method per
+    /// event. Its IID is the one Init() passes to FindConnectionPoint, and each method has the DispId
+    /// of its event's add_/remove_ pair in IPiInterpreterEvents_Event.
+    /// </summary>
+    [ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsDual), Guid("b1c779ff-2454-406f-a14f-b56d68836e1b"), TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IPiInterpreterEvents
+    {
+        [DispId(-2147418112)]
+        void DocumentActivated();
+        [DispId(-2147418111)]
+        void DocumentDeactivated();
+        [DispId(-2147418110)]
+        void DocumentCreated();
+        [DispId(-2147418109)]
+        void DocumentOpened();
+        [DispId(-2147418108)]
+        void DocumentSaved([In, MarshalAs(UnmanagedType.BStr)] string path);
+        [DispId(-2147418107)]
+        void DocumentSavedAs([In, MarshalAs(UnmanagedType.BStr)] string path);
+        [DispId(-2147418106)]
+        void DocumentClosing([In, ComAliasName("torneTec.PythonIDE.Automation.EditorErrorConstants")] EditorErrorConstants lstate, [In] bool modified, [In, MarshalAs(UnmanagedType.BStr)] string lpath, [In, ComAliasName("torneTec.PythonIDE.Automation.CloseOptions"), Out] CloseOptions pCloseOptions);
+        [DispId(-2147418105)]
+        void ScriptExecuting([In, MarshalAs(UnmanagedType.BStr)] string path);
+        [DispId(-2147418104)]
+        void ScriptExecuted([In, MarshalAs(UnmanagedType.BStr)] string path);
+        [DispId(-2147418103)]
+        void ScriptExecutionFailed([In, MarshalAs(UnmanagedType.BStr)] string path);
+        [DispId(-2147418102)]
+        void ScriptImporting([In, MarshalAs(UnmanagedType.BStr)] string path);
+        [DispId(-2147418101)]
+        void ScriptImported([In, MarshalAs(UnmanagedType.BStr)] string path);
+        [DispId(-2147418100)]
+        void ScriptImportFailed([In, MarshalAs(UnmanagedType.BStr)] string path);
+        [DispId(-2147418099)]
+        void NamespaceCleared();
     }
 
     internal sealed partial class IPiInterpreterEvents_EventProvider : IPiInterpreterEvents_Event, IDisposable
@@ -1211,6 +1249,173 @@ namespace torneTec.PythonIDE.Automation
         {
             this.Finalize();
             GC.SuppressFinalize(this);
+        }
+    }
+
+    sealed partial class IPiInterpreterEvents_EventProvider
+    {
+        /// <summary>
+        /// Ends every listed sink's connection by its cookie, releases the connection point and
+        /// clears both fields, under the same lock as add_ and remove_, so the provider is back in
+        /// its initial state and a later add_ connects again. With nothing advised it does nothing.
+        /// </summary>
+        private void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (IPiInterpreterEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The provider's sink for one subscription. It is advised on the interpreter's connection point,
+    /// holds the cookie that ends that connection, and passes each event on to the handler in its
+    /// field for that event. Only one field is set per sink, so every other event does nothing here.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    internal sealed class IPiInterpreterEvents_SinkHelper : IPiInterpreterEvents
+    {
+        public int m_dwCookie;
+        public IPiInterpreterEvents_DocumentActivatedEventHandler m_DocumentActivatedDelegate;
+        public IPiInterpreterEvents_DocumentDeactivatedEventHandler m_DocumentDeactivatedDelegate;
+        public IPiInterpreterEvents_DocumentCreatedEventHandler m_DocumentCreatedDelegate;
+        public IPiInterpreterEvents_DocumentOpenedEventHandler m_DocumentOpenedDelegate;
+        public IPiInterpreterEvents_DocumentSavedEventHandler m_DocumentSavedDelegate;
+        public IPiInterpreterEvents_DocumentSavedAsEventHandler m_DocumentSavedAsDelegate;
+        public IPiInterpreterEvents_DocumentClosingEventHandler m_DocumentClosingDelegate;
+        public IPiInterpreterEvents_ScriptExecutingEventHandler m_ScriptExecutingDelegate;
+        public IPiInterpreterEvents_ScriptExecutedEventHandler m_ScriptExecutedDelegate;
+        public IPiInterpreterEvents_ScriptExecutionFailedEventHandler m_ScriptExecutionFailedDelegate;
+        public IPiInterpreterEvents_ScriptImportingEventHandler m_ScriptImportingDelegate;
+        public IPiInterpreterEvents_ScriptImportedEventHandler m_ScriptImportedDelegate;
+        public IPiInterpreterEvents_ScriptImportFailedEventHandler m_ScriptImportFailedDelegate;
+        public IPiInterpreterEvents_NamespaceClearedEventHandler m_NamespaceClearedDelegate;
+
+        public void DocumentActivated()
+        {
+            if (this.m_DocumentActivatedDelegate != null)
+            {
+                this.m_DocumentActivatedDelegate.DocumentActivated();
+            }
+        }
+
+        public void DocumentDeactivated()
+        {
+            if (this.m_DocumentDeactivatedDelegate != null)
+            {
+                this.m_DocumentDeactivatedDelegate.DocumentDeactivated();
+            }
+        }
+
+        public void DocumentCreated()
+        {
+            if (this.m_DocumentCreatedDelegate != null)
+            {
+                this.m_DocumentCreatedDelegate.DocumentCreated();
+            }
+        }
+
+        public void DocumentOpened()
+        {
+            if (this.m_DocumentOpenedDelegate != null)
+            {
+                this.m_DocumentOpenedDelegate.DocumentOpened();
+            }
+        }
+
+        public void DocumentSaved([In, MarshalAs(UnmanagedType.BStr)] string path)
+        {
+            if (this.m_DocumentSavedDelegate != null)
+            {
+                this.m_DocumentSavedDelegate.DocumentSaved(path);
+            }
+        }
+
+        public void DocumentSavedAs([In, MarshalAs(UnmanagedType.BStr)] string path)
+        {
+            if (this.m_DocumentSavedAsDelegate != null)
+            {
+                this.m_DocumentSavedAsDelegate.DocumentSavedAs(path);
+            }
+        }
+
+        public void DocumentClosing([In, ComAliasName("torneTec.PythonIDE.Automation.EditorErrorConstants")] EditorErrorConstants lstate, [In] bool modified, [In, MarshalAs(UnmanagedType.BStr)] string lpath, [In, ComAliasName("torneTec.PythonIDE.Automation.CloseOptions"), Out] CloseOptions pCloseOptions)
+        {
+            if (this.m_DocumentClosingDelegate != null)
+            {
+                this.m_DocumentClosingDelegate.DocumentClosing(lstate, modified, lpath, pCloseOptions);
+            }
+        }
+
+        public void ScriptExecuting([In, MarshalAs(UnmanagedType.BStr)] string path)
+        {
+            if (this.m_ScriptExecutingDelegate != null)
+            {
+                this.m_ScriptExecutingDelegate.ScriptExecuting(path);
+            }
+        }
+
+        public void ScriptExecuted([In, MarshalAs(UnmanagedType.BStr)] string path)
+        {
+            if (this.m_ScriptExecutedDelegate != null)
+            {
+                this.m_ScriptExecutedDelegate.ScriptExecuted(path);
+            }
+        }
+
+        public void ScriptExecutionFailed([In, MarshalAs(UnmanagedType.BStr)] string path)
+        {
+            if (this.m_ScriptExecutionFailedDelegate != null)
+            {
+                this.m_ScriptExecutionFailedDelegate.ScriptExecutionFailed(path);
+            }
+        }
+
+        public void ScriptImporting([In, MarshalAs(UnmanagedType.BStr)] string path)
+        {
+            if (this.m_ScriptImportingDelegate != null)
+            {
+                this.m_ScriptImportingDelegate.ScriptImporting(path);
+            }
+        }
+
+        public void ScriptImported([In, MarshalAs(UnmanagedType.BStr)] string path)
+        {
+            if (this.m_ScriptImportedDelegate != null)
+            {
+                this.m_ScriptImportedDelegate.ScriptImported(path);
+            }
+        }
+
+        public void ScriptImportFailed([In, MarshalAs(UnmanagedType.BStr)] string path)
+        {
+            if (this.m_ScriptImportFailedDelegate != null)
+            {
+                this.m_ScriptImportFailedDelegate.ScriptImportFailed(path);
+            }
+        }
+
+        public void NamespaceCleared()
+        {
+            if (this.m_NamespaceClearedDelegate != null)
+            {
+                this.m_NamespaceClearedDelegate.NamespaceCleared();
+            }
         }
     }
 }
