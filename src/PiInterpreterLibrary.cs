@@ -327,7 +327,7 @@ namespace torneTec.PythonIDE.Automation
         void NamespaceCleared();
     }
 
-    internal sealed partial class IPiInterpreterEvents_EventProvider : IPiInterpreterEvents_Event, IDisposable
+    public sealed partial class IPiInterpreterEvents_EventProvider : IPiInterpreterEvents_Event, IDisposable
     {
         /// <summary>
         /// Keeps one sink helper per subscribed handler, all advised on a single connection point.
