@@ -199,7 +199,7 @@ namespace torneTec.PythonIDE.Automation
         /// BSTR.
         /// </summary>
         [DispId(1)]
-        void DocumentClosing([In, ComAliasName("torneTec.PythonIDE.Automation.EditorErrorConstants")] EditorErrorConstants lstate, [In] bool modified, [In, MarshalAs(UnmanagedType.BStr)] string lpath, [In, ComAliasName("torneTec.PythonIDE.Automation.CloseOptions"), Out] CloseOptions pCloseOptions);
+        void DocumentClosing([In, ComAliasName("torneTec.PythonIDE.Automation.EditorErrorConstants")] EditorErrorConstants lstate, [In] bool modified, [In, MarshalAs(UnmanagedType.BStr)] string lpath, [In, ComAliasName("torneTec.PythonIDE.Automation.CloseOptions"), Out] ref CloseOptions pCloseOptions);
     }
 
     [EditorBrowsable(EditorBrowsableState.Never), Guid("04f93ab2-ebc1-42ab-a6f7-c629d1982a97"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), ComVisible(true)]
@@ -310,7 +310,7 @@ namespace torneTec.PythonIDE.Automation
         [DispId(-2147418107)]
         void DocumentSavedAs([In, MarshalAs(UnmanagedType.BStr)] string path);
         [DispId(-2147418106)]
-        void DocumentClosing([In, ComAliasName("torneTec.PythonIDE.Automation.EditorErrorConstants")] EditorErrorConstants lstate, [In] bool modified, [In, MarshalAs(UnmanagedType.BStr)] string lpath, [In, ComAliasName("torneTec.PythonIDE.Automation.CloseOptions"), Out] CloseOptions pCloseOptions);
+        void DocumentClosing([In, ComAliasName("torneTec.PythonIDE.Automation.EditorErrorConstants")] EditorErrorConstants lstate, [In] bool modified, [In, MarshalAs(UnmanagedType.BStr)] string lpath, [In, ComAliasName("torneTec.PythonIDE.Automation.CloseOptions"), Out] ref CloseOptions pCloseOptions);
         [DispId(-2147418105)]
         void ScriptExecuting([In, MarshalAs(UnmanagedType.BStr)] string path);
         [DispId(-2147418104)]
@@ -1354,11 +1354,11 @@ namespace torneTec.PythonIDE.Automation
             }
         }
 
-        public void DocumentClosing([In, ComAliasName("torneTec.PythonIDE.Automation.EditorErrorConstants")] EditorErrorConstants lstate, [In] bool modified, [In, MarshalAs(UnmanagedType.BStr)] string lpath, [In, ComAliasName("torneTec.PythonIDE.Automation.CloseOptions"), Out] CloseOptions pCloseOptions)
+        public void DocumentClosing([In, ComAliasName("torneTec.PythonIDE.Automation.EditorErrorConstants")] EditorErrorConstants lstate, [In] bool modified, [In, MarshalAs(UnmanagedType.BStr)] string lpath, [In, ComAliasName("torneTec.PythonIDE.Automation.CloseOptions"), Out] ref CloseOptions pCloseOptions)
         {
             if (this.m_DocumentClosingDelegate != null)
             {
-                this.m_DocumentClosingDelegate.DocumentClosing(lstate, modified, lpath, pCloseOptions);
+                this.m_DocumentClosingDelegate.DocumentClosing(lstate, modified, lpath, ref pCloseOptions);
             }
         }
 

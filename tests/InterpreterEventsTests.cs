@@ -48,7 +48,8 @@ namespace torneTec.PythonIDE.Automation.Tests
             this.interpreter.Raise(s => s.DocumentOpened());
             this.interpreter.Raise(s => s.DocumentSaved("saved.py"));
             this.interpreter.Raise(s => s.DocumentSavedAs("saved-as.py"));
-            this.interpreter.Raise(s => s.DocumentClosing(EditorErrorConstants.EDI_E_WINDOW_NOT_INITIALIZED, true, "closing.py", CloseOptions.CloseOptions_PromptForSave));
+            CloseOptions option = CloseOptions.CloseOptions_PromptForSave;
+            this.interpreter.Raise(s => s.DocumentClosing(EditorErrorConstants.EDI_E_WINDOW_NOT_INITIALIZED, true, "closing.py", ref option));
             this.interpreter.Raise(s => s.ScriptExecuting("executing.py"));
             this.interpreter.Raise(s => s.ScriptExecuted("executed.py"));
             this.interpreter.Raise(s => s.ScriptExecutionFailed("failed.py"));
@@ -70,6 +71,15 @@ namespace torneTec.PythonIDE.Automation.Tests
             {
                 Assert.Equal(new[] { expected[i] }, r[i].Log);
             }
+        }
+
+        [Fact]
+        public void TheCloseOptionAClosingHandlerChoosesReachesTheInterpreter()
+        {
+            this.provider.add_DocumentClosing(new DoNotSaveHandler());
+            CloseOptions option = CloseOptions.CloseOptions_PromptForSave;
+            this.interpreter.Raise(s => s.DocumentClosing(EditorErrorConstants.EDI_E_WINDOW_NOT_INITIALIZED, true, "closing.py", ref option));
+            Assert.Equal(CloseOptions.CloseOptions_DoNotSave, option);
         }
 
         [Fact]
@@ -168,6 +178,12 @@ namespace torneTec.PythonIDE.Automation.Tests
             }
         }
 
+        private sealed class DoNotSaveHandler : IPiInterpreterEvents_DocumentClosingEventHandler
+        {
+            public void DocumentClosing(EditorErrorConstants lstate, bool modified, string lpath, ref CloseOptions pCloseOptions) =>
+                pCloseOptions = CloseOptions.CloseOptions_DoNotSave;
+        }
+
         private sealed class Recorder :
             IPiInterpreterEvents_DocumentActivatedEventHandler, IPiInterpreterEvents_DocumentDeactivatedEventHandler,
             IPiInterpreterEvents_DocumentCreatedEventHandler, IPiInterpreterEvents_DocumentOpenedEventHandler,
@@ -185,7 +201,7 @@ namespace torneTec.PythonIDE.Automation.Tests
             public void DocumentOpened() => this.Log.Add("DocumentOpened");
             public void DocumentSaved(string path) => this.Log.Add("DocumentSaved " + path);
             public void DocumentSavedAs(string path) => this.Log.Add("DocumentSavedAs " + path);
-            public void DocumentClosing(EditorErrorConstants lstate, bool modified, string lpath, CloseOptions pCloseOptions) =>
+            public void DocumentClosing(EditorErrorConstants lstate, bool modified, string lpath, ref CloseOptions pCloseOptions) =>
                 this.Log.Add(string.Join(" ", "DocumentClosing", lstate, modified, lpath, pCloseOptions));
             public void ScriptExecuting(string path) => this.Log.Add("ScriptExecuting " + path);
             public void ScriptExecuted(string path) => this.Log.Add("ScriptExecuted " + path);
