@@ -354,7 +354,7 @@ namespace torneTec.PythonIDE.Automation
             // In that case m_ConnectionPoint stays null, the exception propagates out of add_, and
             // a later add_ tries again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
