@@ -14,7 +14,7 @@ namespace torneTec.PythonIDE.Automation
     /// implementation. The TypeLibType flags value is copied from the type library and should
     /// change only together with it.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("1035F1CC-AFAD-4678-8CCC-156B9D459964")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiEditorControl
@@ -248,7 +248,7 @@ namespace torneTec.PythonIDE.Automation
     /// Folding commands for the document. These DispIds start at 101, unlike the other interfaces,
     /// and must stay as the type library defines them.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("B823A9CA-E349-4834-841A-A1A7F1414947")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiFoldmarks
@@ -287,7 +287,7 @@ namespace torneTec.PythonIDE.Automation
     /// Folding configuration, reached through IPiEditorProperties.Folding. It is separate from
     /// IPiFoldmarks, which acts on the folds in the document.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("7A6C6264-DBFE-4DA5-8804-389EC1CAD47B")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiFolding
@@ -326,7 +326,7 @@ namespace torneTec.PythonIDE.Automation
     /// members come first in the vtable. Its own DispIds fall into two groups, 1 to 11 and 101
     /// onward; 107 is not used here and must not be filled in by shifting later members.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("EC7D935C-1056-4574-BCB0-4843E85920E3")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiEditorProperties : IPiTextEditProperties
@@ -657,7 +657,7 @@ namespace torneTec.PythonIDE.Automation
     /// The selection returned by IPiEditorControl.Selection, Select, Find, FindNext, FindPrevious and
     /// SelectAll.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("7135C793-DF52-4F7B-82F9-785138DA7AC4")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiSelection
@@ -667,7 +667,7 @@ namespace torneTec.PythonIDE.Automation
     /// <summary>
     /// The zoom settings, reached through IPiEditorControl.Zoom.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("7DC0C8E5-5835-4B0C-9C6B-79F2A525EBC9")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiZoom
@@ -677,7 +677,7 @@ namespace torneTec.PythonIDE.Automation
     /// <summary>
     /// The base interface of IPiEditorProperties.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("B9F51004-9101-4288-9AA6-C5F7515039EC")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiTextEditProperties
@@ -687,7 +687,7 @@ namespace torneTec.PythonIDE.Automation
     /// <summary>
     /// The token styles, reached through IPiEditorProperties.TokenStyles.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("557F50FE-5658-4A71-A8F8-C31987F7E4A9")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiTokenStyles
@@ -697,7 +697,7 @@ namespace torneTec.PythonIDE.Automation
     /// <summary>
     /// The right edge settings, reached through IPiEditorProperties.RightEdge.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("33F7AAA1-2E8F-4692-B0E0-35BFDB125999")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiRightEdge
@@ -707,7 +707,7 @@ namespace torneTec.PythonIDE.Automation
     /// <summary>
     /// The line wrapping settings, reached through IPiEditorProperties.LineWrapping.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("B961E974-2B6C-413D-8412-3FBC05BD2982")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiLineWrapping

@@ -11,7 +11,7 @@ namespace torneTec.PythonIDE.Automation
     /// Previous, so a client can walk the list from IPiCommands.First or Last without using
     /// indexes.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("8A1ED65C-B89B-44A4-9002-0BDA964A3073")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiCommand
@@ -57,7 +57,7 @@ namespace torneTec.PythonIDE.Automation
     /// The list of previously run commands. Its DispIds are renumbered from 1 on its own and must
     /// match the type library.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("B705501C-7659-48D9-8005-094249DD1C11")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPiCommands
